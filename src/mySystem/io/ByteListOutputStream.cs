@@ -56,9 +56,8 @@ namespace mySystem.io
             {
                 list_[i] = null;
             }
-            // The first chunk is kept for reuse. If there were no chunks at all, list_[0] throws
-            // here.
-            list_ = new byte[][] { list_[0] };
+            // The first chunk is kept for reuse, where there is one.
+            if (list_.Length > 0) list_ = new byte[][] { list_[0] };
             count_ = 0;
             clst_ = cidx_ = 0;
         }
@@ -121,11 +120,11 @@ namespace mySystem.io
                 {
                     clst_++;
                     cidx_ = 0;
-                    // When the buffer started with 0 chunks, this also allocates the first one.
-                    if (clst_ >= list_.Length)
-                    {
-                        _expand();
-                    }
+                }
+                // When the buffer started with 0 chunks, this also allocates the first one.
+                if (clst_ >= list_.Length)
+                {
+                    _expand();
                 }
                 int ncp = BUFFER_SIZE - cidx_;
                 if (ncp > len) ncp = len;
@@ -145,10 +144,10 @@ namespace mySystem.io
             {
                 clst_++;
                 cidx_ = 0;
-                if (clst_ >= list_.Length)
-                {
-                    _expand();
-                }
+            }
+            if (clst_ >= list_.Length)
+            {
+                _expand();
             }
             list_[clst_][cidx_] = (byte)(b & 0xff);
             cidx_++;
