@@ -519,11 +519,11 @@ namespace system {
             // case-sensitive; for example "信息\n" becomes "信息<br>" and only matches a key written
             // that way.
             string target = mySystem.util.StringUtil.replace( text , "\n" , "<br>" );
-            // size is the column to return. It also acts as the minimum row length, 2, a row must
+            // column is the column to return. It also sets the minimum row length, 2, a row must
             // have to be a candidate.
-            for ( int i = 0 , size = 1 ; i < TRANSLATE_TABLE.Length ; i++ ) {
-                if ( size < TRANSLATE_TABLE[i].Length && TRANSLATE_TABLE[i][0].Equals( target ) ) {
-                    return TRANSLATE_TABLE[i][size];
+            for ( int i = 0 , column = 1 ; i < TRANSLATE_TABLE.Length ; i++ ) {
+                if ( column < TRANSLATE_TABLE[i].Length && TRANSLATE_TABLE[i][0].Equals( target ) ) {
+                    return TRANSLATE_TABLE[i][column];
                 }
             }
             // The original text is returned, not the <br> form, so callers get back exactly what
