@@ -111,7 +111,6 @@ namespace mySystem.io
         }
         public override void write(byte[] b, int off, int len)
         {
-            int start = off;
             while (len > 0)
             {
                 // A chunk change is deferred until the next byte is written, so a full last chunk
@@ -128,11 +127,11 @@ namespace mySystem.io
                 }
                 int ncp = BUFFER_SIZE - cidx_;
                 if (ncp > len) ncp = len;
-                System.Array.Copy(b, start, list_[clst_], cidx_, ncp);
+                System.Array.Copy(b, off, list_[clst_], cidx_, ncp);
                 cidx_ += ncp;
                 count_ += ncp;
                 len -= ncp;
-                start += ncp;
+                off += ncp;
             }
         }
         public override void write(byte[] b) {
